@@ -80,3 +80,155 @@ insert into tlkpAirports values
     ('EGLL', 'London Heathrow', 'London', 51.4706, -0.4619, 83, 'A'),
     ('PHNL', 'Daniel K. Inouye International', 'Honolulu', 21.3187, -157.9225, 13, 'A'),
     ('RJTT', 'Tokyo Haneda', 'Tokyo', 35.5523, 139.7800, 35, 'A');
+
+-- Weather types: the METAR group and words for briefings, the radar echo ('R' rain, 'S' snow) and
+-- its level (1 light, 2 moderate, 3 heavy), and the simulator's cloud groups per layer (0 low,
+-- 1 middle, 2 high): coverage in eighths, stable and unstable cloud type, base and thickness in
+-- hundreds of feet, top shape (F flat, R round, A anvil) and icing (N T L M S); the unstable
+-- layers have their own coverage and base; precipitation rate (V L M H D) and type (N R S).
+create table tlkpWeather (
+    wxtype text primary key, wxmetar text, wxcond text, radartype text, radarlevel int,
+    cldcov0 text, cldstable0 text, cldunstable0 text, cldbase0 text, cldhgt0 text, cldtop0 text, cldice0 text,
+    cldcov1 text, cldcovu1 text, cldstable1 text, cldunstable1 text, cldbase1 text, cldbaseu1 text, cldhgt1 text, cldtop1 text, cldice1 text,
+    cldcov2 text, cldcovu2 text, cldstable2 text, cldunstable2 text, cldbase2 text, cldbaseu2 text, cldhgt2 text, cldtop2 text, cldice2 text,
+    preciprate text, preciptype text
+);
+
+insert into tlkpWeather values
+    ('CLR', 'NSW', 'no significant weather', '', 0,
+     '0', 'CU', 'CU', '050', '010', 'R', 'N',
+     '0', '0', 'AC', 'AC', '120', '120', '010', 'F', 'N',
+     '1', '1', 'CI', 'CI', '250', '250', '005', 'F', 'N', 'V', 'N'),
+    ('FG', 'FG', 'fog', '', 0,
+     '8', 'ST', 'ST', '000', '003', 'F', 'N',
+     '2', '3', 'SC', 'CU', '040', '035', '020', 'F', 'N',
+     '1', '2', 'CI', 'CS', '250', '240', '010', 'F', 'N', 'V', 'N'),
+    ('WF', 'FZFG', 'freezing fog', '', 0,
+     '8', 'ST', 'ST', '000', '003', 'F', 'L',
+     '3', '4', 'SC', 'CU', '035', '030', '020', 'F', 'T',
+     '2', '2', 'CI', 'CS', '240', '240', '010', 'F', 'N', 'V', 'N'),
+    ('LR', '-RA', 'light rain', 'R', 1,
+     '5', 'NS', 'CU', '030', '040', 'F', 'N',
+     '4', '5', 'AS', 'CU', '080', '070', '030', 'F', 'N',
+     '3', '3', 'CI', 'CS', '250', '240', '010', 'F', 'N', 'L', 'R'),
+    ('MR', 'RA', 'rain', 'R', 2,
+     '6', 'NS', 'CU', '025', '060', 'F', 'N',
+     '6', '6', 'AS', 'CU', '070', '060', '040', 'F', 'T',
+     '4', '4', 'CS', 'CS', '240', '240', '015', 'F', 'N', 'M', 'R'),
+    ('HR', '+RA', 'heavy rain', 'R', 3,
+     '7', 'NS', 'CB', '015', '080', 'F', 'T',
+     '7', '7', 'AS', 'CB', '060', '050', '050', 'F', 'L',
+     '5', '5', 'CS', 'CS', '230', '230', '020', 'F', 'N', 'H', 'R'),
+    ('LS', '-SN', 'light snow', 'S', 1,
+     '5', 'NS', 'CU', '030', '040', 'F', 'L',
+     '4', '5', 'AS', 'CU', '080', '070', '030', 'F', 'L',
+     '3', '3', 'CI', 'CS', '250', '240', '010', 'F', 'N', 'L', 'S'),
+    ('MS', 'SN', 'snow', 'S', 2,
+     '6', 'NS', 'CU', '020', '060', 'F', 'M',
+     '6', '6', 'AS', 'CU', '070', '060', '040', 'F', 'L',
+     '4', '4', 'CS', 'CS', '240', '240', '015', 'F', 'N', 'M', 'S'),
+    ('HS', '+SN', 'heavy snow', 'S', 3,
+     '7', 'NS', 'CB', '010', '080', 'F', 'M',
+     '7', '7', 'AS', 'CB', '060', '050', '050', 'F', 'M',
+     '5', '5', 'CS', 'CS', '230', '230', '020', 'F', 'N', 'H', 'S'),
+    ('LST', '-TSRA', 'light thunderstorms', 'R', 1,
+     '5', 'CU', 'CB', '035', '120', 'A', 'L',
+     '4', '5', 'AC', 'CB', '100', '090', '040', 'F', 'T',
+     '3', '4', 'CI', 'CS', '280', '270', '010', 'F', 'N', 'M', 'R'),
+    ('MST', 'TSRA', 'thunderstorms', 'R', 2,
+     '6', 'CB', 'CB', '030', '200', 'A', 'M',
+     '5', '6', 'AC', 'CB', '090', '080', '050', 'F', 'L',
+     '4', '4', 'CS', 'CS', '270', '270', '015', 'F', 'N', 'H', 'R'),
+    ('HST', '+TSRA', 'heavy thunderstorms', 'R', 3,
+     '7', 'CB', 'CB', '025', '300', 'A', 'M',
+     '6', '7', 'AC', 'CB', '080', '070', '060', 'F', 'M',
+     '5', '5', 'CS', 'CS', '260', '260', '020', 'F', 'N', 'D', 'R');
+
+-- The weather of the theme's cell that covers a position (the cell over the airport p_icao, else
+-- the nearest cell within two degrees), as the briefings read it. Visibility follows
+-- globalsettings.CellVisibility; the alerts and the SIGMET appear only where the cell warrants them.
+create function welleria_CellWeather(p_theme int, p_icao text, p_lat double precision, p_lont double precision)
+returns table (
+    year int, mo int, day int, "time" int, wndspd int, vismetar text, vismsg text,
+    cldmetar text, cldmsg text, cldft text, cldbase text, wxmetar text, wxcond text,
+    wxdelay text, visdelay text, turbdelay text, sheardelay text, wxsig text, press int,
+    lat double precision, lont double precision
+) language sql as $$
+    select extract(year from now() at time zone 'utc')::int, extract(month from now() at time zone 'utc')::int,
+        extract(day from now() at time zone 'utc')::int, extract(hour from now() at time zone 'utc')::int,
+        c.wndspd, v.metar, replace(v.metar, 'SM', ' statute miles'),
+        case when c.cldcov <= 0 then 'CLR' when c.cldcov <= 2 then 'FEW' when c.cldcov <= 4 then 'SCT' when c.cldcov <= 7 then 'BKN' else 'OVC' end,
+        case when c.cldcov <= 0 then 'clear skies' when c.cldcov <= 2 then 'few clouds' when c.cldcov <= 4 then 'scattered clouds' when c.cldcov <= 7 then 'broken clouds' else 'overcast' end,
+        w.cldbase0, (w.cldbase0::int * 100)::text || ' feet', w.wxmetar, w.wxcond,
+        case when c.type in ('MST', 'HST') or w.radarlevel = 3 then 'delays due to ' || w.wxcond end,
+        case when c.vis <= 3 then 'low visibility procedures in effect' end,
+        case when c.cldturb >= 3 then (array['heavy', 'severe'])[c.cldturb - 2] || ' turbulence reported on departure and approach' end,
+        case when c.cldshear >= 3 then (array['moderate', 'heavy'])[c.cldshear - 2] || ' wind shear reported on final approach' end,
+        case when c.type in ('MST', 'HST') then 'Convective SIGMET, ' || w.wxcond || ' in the area'
+             when c.cldturb = 4 then 'SIGMET, severe turbulence in the area'
+             when c.cldshear = 4 then 'SIGMET, heavy wind shear in the area' end,
+        c.press, coalesce(p_lat, c.lat), coalesce(p_lont, c.long)
+    from (select * from tblThemeDetails d
+          where d.themeid = p_theme and (d.icao = p_icao or (abs(d.lat - p_lat) <= 2 and abs(d.long - p_lont) <= 2))
+          order by d.icao = p_icao desc nulls last, (d.lat - p_lat) ^ 2 + ((d.long - p_lont) * cos(radians(p_lat))) ^ 2
+          limit 1) c
+    join tlkpWeather w on w.wxtype = c.type
+    cross join lateral (select (array['1/16SM', '1/4SM', '1/2SM', '3/4SM', '1SM', '3SM', '5SM', '8SM', '9SM', '20SM', '30SM'])[c.vis + 1] as metar) v
+$$;
+
+create function proc_WELLERIA_GetAirportWeather(p_theme int, p_icao text)
+returns table (
+    airport text, year int, mo int, day int, "time" int, wndspd int, vismetar text, vismsg text,
+    cldmetar text, cldmsg text, cldft text, cldbase text, wxmetar text, wxcond text,
+    wxdelay text, visdelay text, turbdelay text, sheardelay text, wxsig text, press int,
+    lat double precision, lont double precision
+) language sql as $$
+    select coalesce(a.airportname, p_icao), w.*
+    from (select p_icao as icao) i
+    left join tlkpAirports a on a.icao = i.icao
+    cross join lateral welleria_CellWeather(p_theme, p_icao, a.latitude, a.lontitude) w
+$$;
+
+-- The pressure comes as the METAR's Q group, since the location METAR prints it as it is.
+create function proc_WELLERIA_GetLocationWeather(p_theme int, p_lat double precision, p_lont double precision)
+returns table (
+    year int, mo int, day int, "time" int, wndspd int, vismetar text, vismsg text,
+    cldmetar text, cldmsg text, cldft text, cldbase text, wxmetar text, wxcond text,
+    wxsig text, press text, lat double precision, lont double precision
+) language sql as $$
+    select w.year, w.mo, w.day, w."time", w.wndspd, w.vismetar, w.vismsg, w.cldmetar, w.cldmsg, w.cldft,
+        w.cldbase, w.wxmetar, w.wxcond, w.wxsig, 'Q' || w.press, w.lat, w.lont
+    from welleria_CellWeather(p_theme, null, p_lat, p_lont) w
+$$;
+
+create function proc_WELLERIA_GetWaypointWeather(p_theme int, p_plan int, p_waypoint text)
+returns table (
+    year int, mo int, day int, "time" int, wndspd int, vismetar text, vismsg text,
+    cldmetar text, cldmsg text, cldft text, cldbase text, wxmetar text, wxcond text,
+    wxsig text, press int, lat double precision, lont double precision
+) language sql as $$
+    select w.year, w.mo, w.day, w."time", w.wndspd, w.vismetar, w.vismsg, w.cldmetar, w.cldmsg, w.cldft,
+        w.cldbase, w.wxmetar, w.wxcond, w.wxsig, w.press, w.lat, w.lont
+    from (select * from tblFlightPlanWaypoints p where p.planid = p_plan and p.waypoint = p_waypoint order by p.waynum limit 1) p
+    cross join lateral welleria_CellWeather(p_theme, null, p.lat, p.lont) w
+$$;
+
+-- The SIGMETs around an airport: the theme's cells within 150 NM with storms, severe turbulence
+-- or heavy shear, nearest first, each with its distance and bearing from the airport.
+create function proc_WELLERIA_GetAirportSigmets(p_theme int, p_icao text)
+returns table (sig text, sigmsg text) language sql as $$
+    select case when c.type in ('LST', 'MST', 'HST') then 'CONVECTIVE' when c.cldturb = 4 then 'TURBULENCE' else 'SHEAR' end,
+        case when c.type in ('LST', 'MST', 'HST') then w.wxcond when c.cldturb = 4 then 'severe turbulence' else 'heavy wind shear' end
+        || ' ' || round(g.nm) || ' NM '
+        || (array['N', 'NNE', 'NE', 'ENE', 'E', 'ESE', 'SE', 'SSE', 'S', 'SSW', 'SW', 'WSW', 'W', 'WNW', 'NW', 'NNW'])
+           [(round(degrees(atan2(g.dx, g.dy)) / 22.5)::int % 16 + 16) % 16 + 1]
+        || ' of ' || a.icao
+    from tlkpAirports a
+    join tblThemeDetails c on c.themeid = p_theme
+    join tlkpWeather w on w.wxtype = c.type
+    cross join lateral (select (c.long - a.lontitude) * cos(radians(a.latitude)) as dx, c.lat - a.latitude as dy) d
+    cross join lateral (select d.dx, d.dy, 60 * sqrt(d.dx ^ 2 + d.dy ^ 2) as nm) g
+    where a.icao = p_icao and g.nm <= 150
+      and (c.type in ('LST', 'MST', 'HST') or c.cldturb = 4 or c.cldshear = 4)
+    order by g.nm
+$$;

@@ -37,10 +37,11 @@ as_postgres "$pgbin/pg_ctl" -D "$run/data" -l "$run/postgres.log" -w \
 "$pgbin/psql" -q -h 127.0.0.1 -p $pgport -U postgres -c "create database welleria"
 "$pgbin/psql" -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $pgport -U postgres -d welleria -f "$root/db/welleria.sql"
 
-for stub in sqlserver; do
+for stub in sqlserver rexdirect; do
     dotnet build -c Release -v q -nologo "$root/stubs/$stub/$stub.csproj" -o "$run/$stub" > "$run/$stub.build.log"
     setsid nohup dotnet "$run/$stub/$stub.dll" > "$run/$stub.log" 2>&1 < /dev/null &
     echo $! > "$run/$stub.pid"
 done
 wait_for_port 1433
-echo "services started: PostgreSQL 127.0.0.1:$pgport, sqlserver 127.0.0.1:1433"
+wait_for_port 8089
+echo "services started: PostgreSQL 127.0.0.1:$pgport, sqlserver 127.0.0.1:1433, rexdirect 127.0.0.1:8089"

@@ -162,8 +162,9 @@ namespace welleria.controls
                     // over between waypoints.
                     myBrief = new functions.briefing();
 
-                    // strDepart and strArrival are never assigned in this class, so unless they
-                    // are set elsewhere every waypoint goes through the location lookup.
+                    // The departure ('D') and arrival ('A') rows get their airport METAR.
+                    if (myRead["type"].ToString() == "D") { strDepart = myRead["waypoint"].ToString(); }
+                    if (myRead["type"].ToString() == "A") { strArrival = myRead["waypoint"].ToString(); }
                     if (strDepart == myRead["waypoint"].ToString())
                     {
                         Data.Add(myBrief.getWeatherMetar(strDepart));
