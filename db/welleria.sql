@@ -232,3 +232,57 @@ returns table (sig text, sigmsg text) language sql as $$
       and (c.type in ('LST', 'MST', 'HST') or c.cldturb = 4 or c.cldshear = 4)
     order by g.nm
 $$;
+
+-- Restores: each takes one backed-up row in the order functions/backup.cs passes it and writes it
+-- back, keys included; a table restored from empty numbers its new rows from 1 again, as a
+-- truncated SQL Server table does.
+create function proc_WELLERIA_RestoreThemeHeader(p_themeid int, p_themename text, p_profile text, p_mapsize int,
+    p_departure text, p_latitude double precision, p_lontitude double precision, p_image bytea, p_glbwnddir int)
+returns void language sql as $$
+    insert into tblThemeHeader values (p_themeid, p_themename, p_profile, p_mapsize, p_departure, p_latitude, p_lontitude, p_image, p_glbwnddir);
+    select setval(pg_get_serial_sequence('tblthemeheader', 'themeid'), (select max(themeid) from tblThemeHeader));
+$$;
+
+create function proc_WELLERIA_RestoreThemeDetails(p_themeid int, p_x int, p_y int, p_type text,
+    p_lat double precision, p_long double precision, p_vis int, p_wnddir int, p_wndspd int, p_cldturb int,
+    p_cldshear int, p_cldcov int, p_fog int, p_icao text, p_metar text, p_temp int, p_dew int, p_press int, p_alt int)
+returns void language sql as $$
+    select setval(pg_get_serial_sequence('tblthemedetails', 'recid'), 1, false) where not exists (select 1 from tblThemeDetails);
+    insert into tblThemeDetails (themeid, x, y, type, lat, long, vis, wnddir, wndspd, cldturb, cldshear, cldcov, fog, icao, metar, temp, dew, press, alt)
+    values (p_themeid, p_x, p_y, p_type, p_lat, p_long, p_vis, p_wnddir, p_wndspd, p_cldturb, p_cldshear, p_cldcov, p_fog, p_icao, p_metar, p_temp, p_dew, p_press, p_alt);
+$$;
+
+create function proc_WELLERIA_RestoreFlightPlans(p_planid int, p_themeid int, p_departure text, p_destination text,
+    p_flighttype text, p_altitude int, p_parking text)
+returns void language sql as $$
+    insert into tblFlightPlan values (p_planid, p_themeid, p_departure, p_destination, p_flighttype, p_altitude, p_parking);
+    select setval(pg_get_serial_sequence('tblflightplan', 'planid'), (select max(planid) from tblFlightPlan));
+$$;
+
+create function proc_WELLERIA_RestoreWaypoints(p_wayid int, p_planid int, p_waypoint text, p_waynum int,
+    p_lat double precision, p_lont double precision, p_type text)
+returns void language sql as $$
+    insert into tblFlightPlanWaypoints values (p_wayid, p_planid, p_waypoint, p_waynum, p_lat, p_lont, p_type);
+    select setval(pg_get_serial_sequence('tblflightplanwaypoints', 'wayid'), (select max(wayid) from tblFlightPlanWaypoints));
+$$;
+
+create function proc_WELLERIA_RestoreSettings(p_initial int, p_fsxfolder text, p_p3dfolder text, p_p3d2folder text,
+    p_rextdfolder text, p_email text, p_profile text, p_log int, p_notify int, p_cirrus int, p_cumulus int,
+    p_gustywinds int, p_stormturb int, p_hicloudturb int, p_lowcloudturb int, p_windturb int, p_upperwind int,
+    p_midwind int, p_lowwind int, p_surfwind int, p_uppervis int, p_midvis int, p_lowvis int, p_unstable int,
+    p_runfsx int, p_runp3d int, p_runp3d2 int, p_detailmap int, p_textres int, p_directx int, p_hdr int,
+    p_radar int, p_haze int, p_p3dvis int, p_audio int, p_block int)
+returns void language sql as $$
+    insert into tblConfig values (p_initial, p_fsxfolder, p_p3dfolder, p_p3d2folder, p_rextdfolder, p_email, p_profile,
+        p_log, p_notify, p_cirrus, p_cumulus, p_gustywinds, p_stormturb, p_hicloudturb, p_lowcloudturb, p_windturb,
+        p_upperwind, p_midwind, p_lowwind, p_surfwind, p_uppervis, p_midvis, p_lowvis, p_unstable, p_runfsx, p_runp3d,
+        p_runp3d2, p_detailmap, p_textres, p_directx, p_hdr, p_radar, p_haze, p_p3dvis, p_audio, p_block);
+$$;
+
+-- The table is not emptied before this restore, so an airport already there is left as it is.
+create function proc_WELLERIA_RestoreCustomAirports(p_airportname text, p_city text, p_latitude double precision,
+    p_lontitude double precision, p_alt int, p_icao text)
+returns void language sql as $$
+    insert into tlkpAirports values (p_icao, p_airportname, p_city, p_latitude, p_lontitude, p_alt, 'C')
+    on conflict (icao) do nothing;
+$$;

@@ -177,7 +177,7 @@ namespace welleria.functions
             {
                 strRestorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\REX 4 DIRECT\WEATHER ARCHITECT";
                 // Both the schema and the data file must exist; otherwise nothing is truncated and
-                // the method returns false as though the restore had succeeded.
+                // the method returns true, as for a file that is not found.
                 if (Directory.Exists(strRestorePath) && File.Exists(strRestorePath + @"\themeheaderschema.xml") && File.Exists(strRestorePath + @"\themeheader.xml"))
                 {
                     using (database myDb = new database())
@@ -228,9 +228,12 @@ namespace welleria.functions
                         }
                     }
                 }
+                else
+                {
+                    throw new FileNotFoundException();
+                }
 
-                // Returns true only when a FileNotFoundException is caught; every other failure,
-                // including a missing file found by the Exists checks, returns false.
+                // Returns true only when a file is not found; every other failure returns false.
                 bFileNotFound = false;
             }
             catch (FileNotFoundException notfound)
