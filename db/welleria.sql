@@ -286,3 +286,32 @@ returns void language sql as $$
     insert into tlkpAirports values (p_icao, p_airportname, p_city, p_latitude, p_lontitude, p_alt, 'C')
     on conflict (icao) do nothing;
 $$;
+
+-- A waypoint of the user's own ('C', named WPnn) at a position, placed just before the arrival so
+-- that the departure stays first and the arrival last; the arrival also takes a new wayid, since
+-- the plan's export lists the waypoints in wayid order.
+create function proc_WELLERIA_AddCustomFlightPlanWaypoint(p_plan int, p_lat double precision, p_lont double precision)
+returns void language plpgsql as $$
+declare
+    v_waynum int;
+    v_name text;
+begin
+    select 'WP' || lpad((coalesce(max(substring(waypoint from 3)::int), 0) + 1)::text, 2, '0') into v_name
+    from tblFlightPlanWaypoints where planid = p_plan and waypoint ~ '^WP[0-9]+$';
+    select coalesce(min(waynum) filter (where type = 'A'), max(waynum) + 1, 1) into v_waynum
+    from tblFlightPlanWaypoints where planid = p_plan;
+    update tblFlightPlanWaypoints set waynum = waynum + 1 where planid = p_plan and waynum >= v_waynum;
+    insert into tblFlightPlanWaypoints (planid, waypoint, waynum, lat, lont, type) values (p_plan, v_name, v_waynum, p_lat, p_lont, 'C');
+    update tblFlightPlanWaypoints set wayid = nextval(pg_get_serial_sequence('tblflightplanwaypoints', 'wayid'))
+    where planid = p_plan and type = 'A';
+end
+$$;
+
+-- Removes a waypoint of the user's own and numbers the rest 1, 2, 3... in their order.
+create function proc_WELLERIA_DeleteCustomFlightPlanWaypoint(p_plan int, p_waypoint text)
+returns void language sql as $$
+    delete from tblFlightPlanWaypoints where planid = p_plan and waypoint = p_waypoint and type = 'C';
+    update tblFlightPlanWaypoints w set waynum = n.num
+    from (select wayid, row_number() over (order by waynum) as num from tblFlightPlanWaypoints where planid = p_plan) n
+    where w.wayid = n.wayid;
+$$;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using welleria.functions;
@@ -19,25 +18,16 @@ namespace welleria.Tests
                 Directory.Delete(folder, true);
         }
 
-        static List<string> Rows(string sql)
-        {
-            using (database db = new database())
-            {
-                return db.readDataSet(sql).Tables["Table"].Rows.Cast<DataRow>()
-                    .Select(row => string.Join("|", row.ItemArray.Select(v => v is byte[] b ? Convert.ToBase64String(b) : Convert.ToString(v)))).ToList();
-            }
-        }
-
         [Fact]
         public void ThemeHeaderComesBackWithItsImageAndMissingFilesLeaveTheTable()
         {
             string theme = TestData.Theme("backup header", 47.5, -122.3);
             TestData.Sql("update tblThemeHeader set image = @p0 where themeid = @p1", new byte[] { 1, 2, 3, 250 }, Convert.ToInt32(theme));
-            List<string> before = Rows("select * from tblThemeHeader order by themeid");
+            List<string> before = TestData.Rows("select * from tblThemeHeader order by themeid");
 
             backup myBackup = new backup();
             Assert.True(myBackup.restoreThemeHeader());
-            Assert.Equal(before, Rows("select * from tblThemeHeader order by themeid"));
+            Assert.Equal(before, TestData.Rows("select * from tblThemeHeader order by themeid"));
 
             myBackup.backupThemeHeader();
             Assert.True(File.Exists(Path.Combine(folder, "themeheaderschema.xml")));
@@ -45,7 +35,7 @@ namespace welleria.Tests
             TestData.Theme("added after the backup", 1, 1);
 
             Assert.False(myBackup.restoreThemeHeader());
-            Assert.Equal(before, Rows("select * from tblThemeHeader order by themeid"));
+            Assert.Equal(before, TestData.Rows("select * from tblThemeHeader order by themeid"));
         }
 
         [Fact]
@@ -53,21 +43,21 @@ namespace welleria.Tests
         {
             string theme = TestData.Theme("backup details", 47.5, -122.3);
             TestData.Cell(theme, "KSEA", 47.5, -122.3, "MR", 5, 10, 1, 1, 6, 1008);
-            List<string> before = Rows("select * from tblThemeDetails order by recid");
+            List<string> before = TestData.Rows("select * from tblThemeDetails order by recid");
 
             new backup().backupThemeDetails();
             TestData.Sql("update tblThemeDetails set type = 'CLR', icao = null");
             new backup().restoreThemeDetails();
 
-            Assert.Equal(before.Select(r => r.Substring(r.IndexOf('|'))), Rows("select * from tblThemeDetails order by recid").Select(r => r.Substring(r.IndexOf('|'))));
+            Assert.Equal(before.Select(r => r.Substring(r.IndexOf('|'))), TestData.Rows("select * from tblThemeDetails order by recid").Select(r => r.Substring(r.IndexOf('|'))));
         }
 
         [Fact]
         public void FlightPlansAndWaypointsComeBack()
         {
             TestData.Plan(TestData.Theme("backup plan", 47.5, -122.3), "KSEA", "KPDX", "KSEA,47.449,-122.3093,D", "KPDX,45.5887,-122.5975,A");
-            List<string> plans = Rows("select * from tblFlightPlan order by planid");
-            List<string> waypoints = Rows("select * from tblFlightPlanWaypoints order by wayid");
+            List<string> plans = TestData.Rows("select * from tblFlightPlan order by planid");
+            List<string> waypoints = TestData.Rows("select * from tblFlightPlanWaypoints order by wayid");
 
             new backup().backupFlightPlan();
             TestData.Sql("delete from tblFlightPlanWaypoints where type = 'A'");
@@ -75,22 +65,22 @@ namespace welleria.Tests
             new backup().restoreFlightPlan();
             new backup().restoreWaypoints();
 
-            Assert.Equal(plans, Rows("select * from tblFlightPlan order by planid"));
-            Assert.Equal(waypoints, Rows("select * from tblFlightPlanWaypoints order by wayid"));
+            Assert.Equal(plans, TestData.Rows("select * from tblFlightPlan order by planid"));
+            Assert.Equal(waypoints, TestData.Rows("select * from tblFlightPlanWaypoints order by wayid"));
         }
 
         [Fact]
         public void SettingsComeBackAndAreReloaded()
         {
             TestData.Sql("update tblConfig set fsxfolder = 'C:\\FSX', directx = 2, unstable = 1");
-            List<string> before = Rows("select * from tblConfig");
+            List<string> before = TestData.Rows("select * from tblConfig");
 
             new backup().backupSettings();
             TestData.Sql("update tblConfig set fsxfolder = 'D:\\Other', directx = 0, unstable = 0");
             new settings().loadOptions();
             new backup().restoreSettings();
 
-            Assert.Equal(before, Rows("select * from tblConfig"));
+            Assert.Equal(before, TestData.Rows("select * from tblConfig"));
             Assert.Equal("C:\\FSX", globalsettings.FSXFolder);
             Assert.Equal(2, globalsettings.TextureDirectX);
             Assert.True(globalsettings.EnableUnstable);
@@ -101,14 +91,14 @@ namespace welleria.Tests
         {
             TestData.Sql("delete from tlkpAirports where version = 'C'");
             TestData.Sql("insert into tlkpAirports values ('XBAK', 'Backup Field', 'Nowhere', 46.1, -121.9, 900, 'C')");
-            List<string> before = Rows("select * from tlkpAirports order by icao");
+            List<string> before = TestData.Rows("select * from tlkpAirports order by icao");
 
             new backup().backupCustomAirports();
             TestData.Sql("delete from tlkpAirports where icao = 'XBAK'");
             new backup().restoreCustomAirports();
             new backup().restoreCustomAirports();
 
-            Assert.Equal(before, Rows("select * from tlkpAirports order by icao"));
+            Assert.Equal(before, TestData.Rows("select * from tlkpAirports order by icao"));
         }
     }
 }

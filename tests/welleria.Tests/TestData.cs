@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using welleria.functions;
 
 namespace welleria.Tests
@@ -10,15 +13,30 @@ namespace welleria.Tests
         /// <summary>Runs a statement with its values bound as @p0, @p1, ... and returns the first value.</summary>
         public static object Sql(string sql, params object[] values)
         {
-            using (database db = new database())
-            using (SqlConnection con = new SqlConnection(db.setProvider()))
-            using (SqlCommand cmd = new SqlCommand(sql, con))
+            using (SqlCommand cmd = Command(sql, values))
+            using (cmd.Connection)
             {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                con.Open();
+                cmd.Connection.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>Each row as its values joined by "|", byte arrays in base 64.</summary>
+        public static List<string> Rows(string sql, params object[] values)
+        {
+            DataTable table = new DataTable();
+            using (SqlCommand cmd = Command(sql, values))
+                new SqlDataAdapter(cmd).Fill(table);
+            return table.Rows.Cast<DataRow>()
+                .Select(row => string.Join("|", row.ItemArray.Select(v => v is byte[] b ? Convert.ToBase64String(b) : Convert.ToString(v)))).ToList();
+        }
+
+        static SqlCommand Command(string sql, object[] values)
+        {
+            SqlCommand cmd = new SqlCommand(sql, new SqlConnection(new database().setProvider()));
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            return cmd;
         }
 
         public static string Theme(string name, double lat, double lont)
