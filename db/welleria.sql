@@ -315,3 +315,78 @@ returns void language sql as $$
     from (select wayid, row_number() over (order by waynum) as num from tblFlightPlanWaypoints where planid = p_plan) n
     where w.wayid = n.wayid;
 $$;
+
+-- Texture themes. tblCurrentTheme's column for each category name the program uses.
+create function welleria_ThemeColumn(p_category text) returns text language sql immutable as $$
+    select case p_category
+        when 'jetway' then 'airportjetwaymarks' when 'halo' then 'airportlighting' when 'parking' then 'airportparkingmarks'
+        when 'signs' then 'airportsignage' when 'refraction' then 'airportsurfacereflect' when 'terrain' then 'airportterrain'
+        when 'cirrus' then 'cloudcirrus' when 'cumulus' then 'cloudcumulus' when 'lightning' then 'cloudlightning'
+        when 'runwayasphalt' then 'runwayasphalt' when 'runwayconcrete' then 'runwayconcrete' when 'runwaydetail' then 'runwaydetail'
+        when 'runwaymarks' then 'runwaymarks' when 'skydawn' then 'skydawn' when 'skyday' then 'skyday' when 'skydusk' then 'skydusk'
+        when 'precip' then 'soundprecip' when 'thunder' then 'soundthunder' when 'wind' then 'soundwind' when 'sun' then 'sun'
+        when 'taxiasphalt' then 'taxiwayasphalt' when 'taxiconcrete' then 'taxiwayconcrete' when 'taxidetails' then 'taxiwaydetail'
+        when 'taximarks' then 'taxiwaymarks' when 'water' then 'water' when 'wave' then 'wave' end
+$$;
+
+-- Every pick of the current theme back to its default.
+create function proc_REXTEXTURE_ResetToTheme() returns void language plpgsql as $$
+begin
+    execute (select 'update tblCurrentTheme set ' || string_agg(quote_ident(column_name) || ' = default', ', ')
+             from information_schema.columns where table_name = 'tblcurrenttheme' and column_name <> 'themeid');
+end
+$$;
+
+create function proc_REXTEXTURE_AddToTheme(p_theme int, p_category text, p_number text) returns void language plpgsql as $$
+begin
+    if welleria_ThemeColumn(p_category) is null then
+        raise exception 'no texture category %', p_category;
+    end if;
+    execute format('update tblCurrentTheme set %I = $1 where themeid = $2', welleria_ThemeColumn(p_category)) using p_number, p_theme;
+end
+$$;
+
+-- The texture weather of a theme, as textures.generateWeatherTheme takes it: 4 storms, 3 rain or
+-- snow, else by the cells' mean cover in eighths: 5 (an air mass, 6 or more), 2 partly cloudy
+-- (3 or more), 1 fair.
+create function proc_WELLERIA_CreateTextureWeather(p_theme int) returns table (wxtype text) language sql as $$
+    select case when bool_or(c.type in ('LST', 'MST', 'HST')) then '4'
+                when bool_or(w.radarlevel > 0) then '3'
+                when avg(c.cldcov) >= 6 then '5'
+                when avg(c.cldcov) >= 3 then '2'
+                else '1' end
+    from tblThemeDetails c left join tlkpWeather w on w.wxtype = c.type
+    where c.themeid = p_theme
+$$;
+
+-- Where each category's files lie in the texture library (rexfolder, below which come the pick's
+-- number and the texture folders) and where they go in the simulator's folder (folder).
+insert into tlkpFileStructures values
+    ('jetway', 'jetway_marks.bmp', 'Airport\Jetway', '\Scenery\World\Texture'),
+    ('halo', 'halo.bmp', 'Airport\Lighting', '\Effects\Texture'),
+    ('parking', 'parking_marks.bmp', 'Airport\Parking', '\Scenery\World\Texture'),
+    ('signs', 'signs.bmp', 'Airport\Signage', '\Scenery\World\Texture'),
+    ('refraction', 'surface_reflect.bmp', 'Airport\Surface', '\Texture'),
+    ('terrain', 'terrain_detail.bmp', 'Airport\Terrain', '\Texture'),
+    ('cirrus', 'cirrus1.bmp', 'Clouds\Cirrus', '\Texture'),
+    ('cumulus', 'cumulus1.bmp', 'Clouds\Cumulus', '\Texture'),
+    ('lightning', 'lightning.bmp', 'Clouds\Lightning', '\Texture'),
+    ('runwayasphalt', 'runway_asphalt.bmp', 'Runways\Asphalt', '\Scenery\World\Texture'),
+    ('runwayconcrete', 'runway_concrete.bmp', 'Runways\Concrete', '\Scenery\World\Texture'),
+    ('runwaydetail', 'runway_detail.bmp', 'Runways\Detail', '\Scenery\World\Texture'),
+    ('runwaymarks', 'runway_marks.bmp', 'Runways\Marks', '\Scenery\World\Texture'),
+    ('skydawn', 'sky_dawn.bmp', 'Skies\Dawn', '\Texture'),
+    ('skyday', 'sky_day.bmp', 'Skies\Day', '\Texture'),
+    ('skydusk', 'sky_dusk.bmp', 'Skies\Dusk', '\Texture'),
+    ('precip', 'rain.wav', 'Sounds\Precipitation', '\Sound'),
+    ('thunder', 'thunder.wav', 'Sounds\Thunder', '\Sound'),
+    ('wind', 'wind.wav', 'Sounds\Wind', '\Sound'),
+    ('sun', 'sun.bmp', 'Sun', '\Texture'),
+    ('sun', 'sunglow2.bmp', 'Sun', '\Texture'),
+    ('sun', 'suneffect.cfg', 'Sun', '\Texture'),
+    ('taxiasphalt', 'taxiway_asphalt.bmp', 'Taxiways\Asphalt', '\Scenery\World\Texture'),
+    ('taxiconcrete', 'taxiway_concrete.bmp', 'Taxiways\Concrete', '\Scenery\World\Texture'),
+    ('taxidetails', 'taxiway_detail.bmp', 'Taxiways\Detail', '\Scenery\World\Texture'),
+    ('taximarks', 'taxiway_marks.bmp', 'Taxiways\Marks', '\Scenery\World\Texture'),
+    ('water', 'water.bmp', 'Water', '\Texture'),
+    ('wave', 'waves.bmp', 'Waves', '\Texture');

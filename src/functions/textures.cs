@@ -212,7 +212,7 @@ namespace welleria.functions
                         myCumulus.Add(10, "15");
                         myCumulus.Add(11, "28");
                         myCumulus.Add(12, "30");
-                        strTheme = myCumulus[randVal.Next(1, 12)].ToString();
+                        strTheme = myCumulus[randVal.Next(1, 13)].ToString();
                         break;
                     case "2": //PARTLY CLOUDY
                         myCumulus.Add(1, "01");
@@ -227,7 +227,7 @@ namespace welleria.functions
                         myCumulus.Add(10, "21");
                         myCumulus.Add(11, "24");
                         myCumulus.Add(12, "30");
-                        strTheme = myCumulus[randVal.Next(1, 12)].ToString();
+                        strTheme = myCumulus[randVal.Next(1, 13)].ToString();
                         break;
                     case "4": //STORMS
                         myCumulus.Add(1, "05");
@@ -238,14 +238,14 @@ namespace welleria.functions
                         myCumulus.Add(6, "22");
                         myCumulus.Add(7, "23");
                         myCumulus.Add(8, "24");
-                        strTheme = myCumulus[randVal.Next(1, 8)].ToString();
+                        strTheme = myCumulus[randVal.Next(1, 9)].ToString();
                         break;
                     case "5": //AIR MASS
                         myCumulus.Add(1, "02");
                         myCumulus.Add(2, "29");
                         myCumulus.Add(3, "30");
                         myCumulus.Add(4, "32");
-                        strTheme = myCumulus[randVal.Next(1, 4)].ToString();
+                        strTheme = myCumulus[randVal.Next(1, 5)].ToString();
                         break;
                     default: //RANDOM
                         myCumulus.Add(1, "02");
@@ -262,7 +262,7 @@ namespace welleria.functions
                         myCumulus.Add(12, "29");
                         myCumulus.Add(13, "31");
                         myCumulus.Add(14, "32");
-                        strTheme = myCumulus[randVal.Next(1, 14)].ToString();
+                        strTheme = myCumulus[randVal.Next(1, 15)].ToString();
                         break;
                 }
 
