@@ -390,3 +390,14 @@ insert into tlkpFileStructures values
     ('taximarks', 'taxiway_marks.bmp', 'Taxiways\Marks', '\Scenery\World\Texture'),
     ('water', 'water.bmp', 'Water', '\Texture'),
     ('wave', 'waves.bmp', 'Waves', '\Texture');
+
+-- The theme's rain, storm ('R') and snow ('S') cells of one radar level (1 light, 2 moderate,
+-- 3 heavy) within the widest map's reach of its centre.
+create function proc_WELLERIA_GetFullRadarLevel(p_theme int, p_level int, p_lat double precision, p_lont double precision)
+returns table (lat double precision, long double precision, type text) language sql as $$
+    select c.lat, c.long, w.radartype
+    from tblThemeDetails c join tlkpWeather w on w.wxtype = c.type
+    where c.themeid = p_theme and w.radarlevel = p_level
+      and abs(c.lat - p_lat) <= 25 and abs(c.long - p_lont) <= 40
+    order by c.recid
+$$;
