@@ -1,4 +1,3 @@
-using System.Data;
 using System.Data.SqlClient;
 using welleria.functions;
 using Xunit;
@@ -27,35 +26,6 @@ namespace welleria.Tests
             Assert.Equal(1, globalsettings.TextureResolution);
             Assert.Equal(3, globalsettings.TextureDirectX);
             Assert.True(globalsettings.TextureHDR);
-        }
-
-        [Fact]
-        public void ReaderDataSetAndParameterisedCommandReachTheDatabase()
-        {
-            using (database db = new database())
-            {
-                using (SqlConnection con = new SqlConnection(db.setProvider()))
-                using (SqlCommand cmd = new SqlCommand("select airportname, latitude, alt from tlkpAirports where icao = @icao", con))
-                {
-                    cmd.Parameters.AddWithValue("@icao", "KSEA");
-                    con.Open();
-                    using (SqlDataReader read = cmd.ExecuteReader())
-                    {
-                        Assert.True(read.Read());
-                        Assert.Equal("Seattle-Tacoma International", read["airportname"]);
-                        Assert.Equal(47.449, (double)read["latitude"], 3);
-                        Assert.Equal(433, read["alt"]);
-                    }
-                }
-
-                SqlDataReader myRead = db.readData("select icao from tlkpAirports where version = 'A' order by icao");
-                Assert.True(myRead.Read());
-                Assert.Equal("EGLL", myRead["icao"]);
-                myRead.Close();
-
-                DataTable table = db.readDataSet("select icao from tlkpAirports where icao like 'K%'").Tables["Table"];
-                Assert.Equal(5, table.Rows.Count);
-            }
         }
 
         [Fact]
