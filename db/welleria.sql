@@ -221,13 +221,13 @@ returns table (sig text, sigmsg text) language sql as $$
         case when c.type in ('LST', 'MST', 'HST') then w.wxcond when c.cldturb = 4 then 'severe turbulence' else 'heavy wind shear' end
         || ' ' || round(g.nm) || ' NM '
         || (array['N', 'NNE', 'NE', 'ENE', 'E', 'ESE', 'SE', 'SSE', 'S', 'SSW', 'SW', 'WSW', 'W', 'WNW', 'NW', 'NNW'])
-           [(round(degrees(atan2(g.dx, g.dy)) / 22.5)::int % 16 + 16) % 16 + 1]
+           [(round(degrees(atan2(d.dx, d.dy)) / 22.5)::int % 16 + 16) % 16 + 1]
         || ' of ' || a.icao
     from tlkpAirports a
     join tblThemeDetails c on c.themeid = p_theme
     join tlkpWeather w on w.wxtype = c.type
     cross join lateral (select (c.long - a.lontitude) * cos(radians(a.latitude)) as dx, c.lat - a.latitude as dy) d
-    cross join lateral (select d.dx, d.dy, 60 * sqrt(d.dx ^ 2 + d.dy ^ 2) as nm) g
+    cross join lateral (select 60 * sqrt(d.dx ^ 2 + d.dy ^ 2) as nm) g
     where a.icao = p_icao and g.nm <= 150
       and (c.type in ('LST', 'MST', 'HST') or c.cldturb = 4 or c.cldshear = 4)
     order by g.nm

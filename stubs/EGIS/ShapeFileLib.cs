@@ -58,10 +58,10 @@ namespace EGIS.ShapeFileLib
         public ShapeFile(string path, string name)
         {
             Name = name;
-            features = Shapefile.ReadAllFeatures(path);
             using (var reader = Shapefile.OpenRead(path))
             {
                 RenderSettings = new RenderSettings { DbfReader = new DbfReader(reader.Fields.Select(f => f.Name).ToArray()) };
+                features = reader.ToArray();
             }
         }
 

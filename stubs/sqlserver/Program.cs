@@ -297,7 +297,20 @@ class Session
         Send(w.ToArray());
     }
 
-    /// <summary>COLMETADATA: ints as INTN, floats as FLTN, bytea as varbinary(max), the rest nvarchar(max).</summary>
+    /// <summary>
+    /// The TDS type a column goes as, with its fixed length: ints as INTN (4 or 8), floats as FLTN
+    /// (8), bytea as varbinary(max) and the rest as nvarchar(max), both without one (0).
+    /// </summary>
+    static (byte, int) ColumnType(Type type)
+    {
+        if (type == typeof(short) || type == typeof(int) || type == typeof(long))
+            return (0x26, type == typeof(long) ? 8 : 4);
+        if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
+            return (0x6D, 8);
+        return (type == typeof(byte[]) ? (byte)0xA5 : (byte)0xE7, 0);
+    }
+
+    /// <summary>COLMETADATA: each column's type (see ColumnType) and name.</summary>
     static void WriteColumns(MemoryStream w, NpgsqlDataReader reader)
     {
         w.WriteByte(0x81);
@@ -306,18 +319,14 @@ class Session
         {
             w.Write(new byte[] { 0, 0, 0, 0 });
             WriteUInt16(w, 0x0001);
-            Type type = reader.GetFieldType(i);
-            if (type == typeof(short) || type == typeof(int) || type == typeof(long))
-                w.Write(new byte[] { 0x26, (byte)(type == typeof(long) ? 8 : 4) });
-            else if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
-                w.Write(new byte[] { 0x6D, 8 });
-            else if (type == typeof(byte[]))
-                w.Write(new byte[] { 0xA5, 0xFF, 0xFF });
+            (byte tds, int size) = ColumnType(reader.GetFieldType(i));
+            w.WriteByte(tds);
+            if (size > 0)
+                w.WriteByte((byte)size);
             else
-            {
-                w.Write(new byte[] { 0xE7, 0xFF, 0xFF });
+                w.Write(new byte[] { 0xFF, 0xFF });
+            if (tds == 0xE7)
                 w.Write(Collation);
-            }
             byte[] name = Encoding.Unicode.GetBytes(reader.GetName(i));
             w.WriteByte((byte)(name.Length / 2));
             w.Write(name);
@@ -329,20 +338,14 @@ class Session
         w.WriteByte(0xD1);
         for (int i = 0; i < reader.FieldCount; i++)
         {
-            Type type = reader.GetFieldType(i);
+            (byte tds, int size) = ColumnType(reader.GetFieldType(i));
             object value = reader.IsDBNull(i) ? null : reader.GetValue(i);
-            if (type == typeof(short) || type == typeof(int) || type == typeof(long))
+            if (size > 0)
             {
-                int size = type == typeof(long) ? 8 : 4;
                 w.WriteByte((byte)(value == null ? 0 : size));
                 if (value != null)
-                    w.Write(size == 8 ? BitConverter.GetBytes(Convert.ToInt64(value)) : BitConverter.GetBytes(Convert.ToInt32(value)));
-            }
-            else if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
-            {
-                w.WriteByte((byte)(value == null ? 0 : 8));
-                if (value != null)
-                    w.Write(BitConverter.GetBytes(Convert.ToDouble(value, CultureInfo.InvariantCulture)));
+                    w.Write(tds == 0x6D ? BitConverter.GetBytes(Convert.ToDouble(value, CultureInfo.InvariantCulture))
+                        : size == 8 ? BitConverter.GetBytes(Convert.ToInt64(value)) : BitConverter.GetBytes(Convert.ToInt32(value)));
             }
             else if (value == null)
                 w.Write(BitConverter.GetBytes(ulong.MaxValue));
