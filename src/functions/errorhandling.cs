@@ -14,7 +14,7 @@ namespace welleria.functions
         public void errorHandling(string strMsg)
         {
             errorHandlingSilent(strMsg);
-            System.Windows.Forms.MessageBox.Show(strMsg, "Weather Architect");
+            System.Windows.Forms.MessageBox.Show(strMsg, "welleria");
         }
 
         /// <summary>

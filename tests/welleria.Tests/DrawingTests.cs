@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO;
+using System.Drawing.Imaging;
 using welleria.functions;
 using Xunit;
 
@@ -94,18 +94,26 @@ namespace welleria.Tests
             globalsettings.MapSizeIndex = 1;
             globalsettings.UseFlightPlan = false;
             globalsettings.ThemeID = TestData.Theme("radar", 47.449, -122.3093);
-            TestData.Cell(globalsettings.ThemeID, "", 47, 60, "LR", 5, 10, 0, 0, 5, 1010);
-            string log = Path.Combine(new folder().getFolder(), "errorlog.txt");
-            File.Delete(log);
-
-            Assert.Equal(new Size(699, 433), new drawing().drawMap().Size);
-            Assert.False(File.Exists(log));
-
             TestData.Cell(globalsettings.ThemeID, "", 47, -122, "LR", 5, 10, 0, 0, 5, 1010);
-            new drawing().drawMap();
+            TestData.Cell(globalsettings.ThemeID, "", 47, -81, "LR", 5, 10, 0, 0, 5, 1010);
+            // libgdiplus opens the marker under the very path drawMap builds, backslashes and all.
+            using (Bitmap marker = new Bitmap(14, 14))
+            {
+                using (Graphics gfx = Graphics.FromImage(marker))
+                    gfx.Clear(Color.Magenta);
+                marker.Save(new folder().getFolder() + "\\weather\\" + new globalsettings().OldRadarLevel1[0], ImageFormat.Png);
+            }
 
-            // Under Mono, libgdiplus cannot open the backslash path drawMap builds for the marker.
-            Assert.Contains("Image.FromFile", File.ReadAllText(log));
+            Bitmap map = new drawing().drawMap();
+
+            // The far cell is beyond the procedure's reach, which is wider than the map: no marker
+            // may show anywhere but around the near cell.
+            Point near = Pixel(1, 47, -122, 47.449, -122.3093);
+            Assert.Equal(Color.Magenta.ToArgb(), map.GetPixel(near.X, near.Y).ToArgb());
+            for (int x = 0; x < map.Width; x++)
+                for (int y = 0; y < map.Height; y++)
+                    if (Math.Abs(x - near.X) > 7 || Math.Abs(y - near.Y) > 7)
+                        Assert.NotEqual(Color.Magenta.ToArgb(), map.GetPixel(x, y).ToArgb());
         }
     }
 }
