@@ -25,9 +25,7 @@ namespace welleria.functions
 
           #region Textural Briefing 
          /// <summary>
-         /// Returns "ICAO - name" for the last matching row. When nothing matches, it returns
-         /// whatever strMsg held from an earlier call on this instance, or null on a fresh
-         /// instance.
+         /// Returns "ICAO - name" for the last matching row, or null when nothing matches.
          /// </summary>
          public string getAirport(string strLoc)
          {
@@ -35,6 +33,7 @@ namespace welleria.functions
              {
               strSql = "select icao, airportname, latitude, lontitude from tlkpAirports where icao = '" + sqlText(strLoc) + "'";
               myRead = myDB.readData(strSql);
+              strMsg = null;
               while(myRead.Read()){
                     strMsg = myRead["icao"].ToString() + " - " + myRead["airportname"].ToString();
               }
@@ -90,8 +89,8 @@ namespace welleria.functions
          }
        
          /// <summary>
-         /// Builds a METAR-style line. Only the last row read survives, and with no rows the
-         /// previous strMsg is returned.
+         /// Builds a METAR-style line. Only the last row read survives, and with no rows null is
+         /// returned.
          /// </summary>
          public string getWeatherMetar(string strLoc)
          {
@@ -99,11 +98,11 @@ namespace welleria.functions
              {
                 strSql = "proc_WELLERIA_GetAirportWeather " + globalsettings.ThemeID + ",'"+ sqlText(strLoc) +"'";
                 myRead = myDB.readData(strSql);
+                strMsg = null;
                 while (myRead.Read())
                 {
                     listTemp = new List<string>();
-                    // Expects three entries: temperature, dewpoint and pressure. If the service
-                    // returns no rows the list is empty, and listTemp[0] below throws.
+                    // Expects three entries: temperature, dewpoint and pressure.
                     listTemp = getRealTempDew(strLoc, (myRead["lat"].ToString()), (myRead["lont"].ToString()));
                     strMsg = strLoc + " " + (myRead["year"].ToString()) + formatDateTime((myRead["mo"].ToString())) + formatDateTime((myRead["day"].ToString()));
                     strMsg = strMsg + " " + formatDateTime((myRead["time"].ToString())) +"Z";
@@ -138,6 +137,7 @@ namespace welleria.functions
              {
                  strSql = "proc_WELLERIA_GetLocationWeather " + globalsettings.ThemeID + ",'" + sqlText(strLat) + "','" + sqlText(strLont) + "'";
                  myRead = myDB.readData(strSql);
+                 strMsg = null;
                  while (myRead.Read())
                  {
                      listTemp = new List<string>();
@@ -172,6 +172,7 @@ namespace welleria.functions
              {
                 strSql = "proc_WELLERIA_GetAirportWeather " + globalsettings.ThemeID + ",'"+ sqlText(strLoc) +"'";
                 myRead = myDB.readData(strSql);
+                strMsg = null;
                 while (myRead.Read())
                 {
                     listTemp = new List<string>();
@@ -229,6 +230,7 @@ namespace welleria.functions
            {
                strSql = "proc_WELLERIA_GetWaypointWeather " + globalsettings.ThemeID + "," + globalsettings.FlightPlanID + ",'" + sqlText(strLoc) + "'";
                myRead = myDB.readData(strSql);
+               strMsg = null;
                while (myRead.Read())
                {
                    listTemp = new List<string>();
@@ -296,8 +298,8 @@ namespace welleria.functions
 
        /// <summary>
        /// Returns temperature, dewpoint and pressure in that order, three entries for each row
-       /// returned. On any failure the list becomes the local temperature twice plus the local
-       /// pressure, and it is appended after any entries already added.
+       /// returned. On any failure, or when no row comes back, the list becomes the local
+       /// temperature twice plus the local pressure, appended after any entries already added.
        /// </summary>
        private List<string> getRealTempDew(string strIcao, string strLat, string strLont)
         {
@@ -307,6 +309,7 @@ namespace welleria.functions
             {
                 myDS = myService.getREXWXArchitectRealTimeTempDew(strIcao, strLat, strLont);
                 myDV = new DataView(myDS.Tables["Table"]);
+                if (myDV.Count == 0) { throw new DataException("No weather row for " + strIcao); }
                 foreach (DataRowView myDRV in myDV)
                 {
                     listWx.Add(myDRV["temp"].ToString());
@@ -324,8 +327,8 @@ namespace welleria.functions
         }
 
         /// <summary>
-        /// Returns temperature, wind direction and wind speed per row. On failure every entry is
-        /// the local temperature.
+        /// Returns temperature, wind direction and wind speed per row. On failure, or when no row
+        /// comes back, every entry is the local temperature.
         /// </summary>
         private List<string> getRealSurfaceTempDew(string strLat, string strLont)
         {
@@ -335,6 +338,7 @@ namespace welleria.functions
                 {
                     myDS = myService.getREXWXArchitectRealTimeSurfaceTempDew(strLat, strLont);
                     myDV = new DataView(myDS.Tables["Table"]);
+                    if (myDV.Count == 0) { throw new DataException("No weather row for " + strLat + "," + strLont); }
                     foreach (DataRowView myDRV in myDV)
                     {
                         listWx.Add(myDRV["temp"].ToString());

@@ -20,7 +20,9 @@ namespace welleria.Tests
         [Fact]
         public void MetarLineForAirportTakesCellAndServiceValues()
         {
-            Assert.Matches(@"^KSEA \d{8} \d\dZ 09025KTS 3/4SM TSRA 030BKN 9/6 Q1012$", new briefing().getWeatherMetar("KSEA"));
+            briefing brief = new briefing();
+            Assert.Matches(@"^KSEA \d{8} \d\dZ 09025KTS 3/4SM TSRA 030BKN 9/6 Q1012$", brief.getWeatherMetar("KSEA"));
+            Assert.Null(brief.getWeatherMetar("ZZZZ"));
             Assert.Matches(@"^KPDX \d{8} \d\dZ 09005KTS 30SM CLR 11/7 Q1014$", new briefing().getWeatherMetar("KPDX"));
         }
 
@@ -59,6 +61,7 @@ namespace welleria.Tests
         {
             briefing brief = new briefing();
             Assert.Equal("KSEA - Seattle-Tacoma International", brief.getAirport("KSEA"));
+            Assert.Null(brief.getAirport("ZZZZ"));
 
             Dictionary<string, string> delays = brief.getAirportDelay("KSEA");
             Assert.Equal(new[] { "W", "V", "T", "I" }, delays.Keys);
@@ -69,7 +72,7 @@ namespace welleria.Tests
         }
 
         [Fact]
-        public void ServiceDownFallsBackToLocalValues()
+        public void ServiceDownOrWithoutRowsFallsBackToLocalValues()
         {
             string url = Properties.Settings.Default.welleria_com_rexwebservices_www_rexdirect;
             Properties.Settings.Default["welleria_com_rexwebservices_www_rexdirect"] = "http://127.0.0.1:9/rexdirect.asmx";
@@ -78,6 +81,11 @@ namespace welleria.Tests
             try
             {
                 Assert.EndsWith(" 030BKN 15/15 Q1013", new briefing().getWeatherMetar("KSEA"));
+
+                Properties.Settings.Default["welleria_com_rexwebservices_www_rexdirect"] = TestData.EmptyWeatherService();
+                Assert.EndsWith(" 030BKN 15/15 Q1013", new briefing().getWeatherMetar("KSEA"));
+                Assert.Contains("Temperature: 15. Dewpoint: 15.  Altimeter: 1013 millibars.", new briefing().getTexturalBriefing("KSEA"));
+                Assert.Matches(@" 015BKN 15/\d+ Q1011$", new briefing().getLocationWeather("WP01", "46.4", "-122.1"));
             }
             finally
             {

@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
+using System.Xml.Serialization;
 using welleria.functions;
 
 namespace welleria.Tests
@@ -37,6 +42,40 @@ namespace welleria.Tests
             for (int i = 0; i < values.Length; i++)
                 cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
             return cmd;
+        }
+
+        /// <summary>A weather service at the returned address that answers every call with an empty Table.</summary>
+        public static string EmptyWeatherService()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    string call = context.Request.Headers["SOAPAction"].Trim('"').Split('/').Last();
+                    DataSet empty = new DataSet("NewDataSet");
+                    empty.Tables.Add("Table").Columns.Add("temp", typeof(int));
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    using (XmlWriter writer = XmlWriter.Create(context.Response.OutputStream))
+                    {
+                        writer.WriteStartElement("soap", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                        writer.WriteStartElement("soap", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                        writer.WriteStartElement(call + "Response", "http://www.wxfeedhub.example/");
+                        writer.WriteStartElement(call + "Result", "http://www.wxfeedhub.example/");
+                        ((IXmlSerializable)empty).WriteXml(writer);
+                        writer.WriteEndDocument();
+                    }
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return url + "rexdirect.asmx";
         }
 
         public static string Theme(string name, double lat, double lont)
