@@ -180,14 +180,6 @@ namespace welleria.functions
                 // the method returns true, as for a file that is not found.
                 if (Directory.Exists(strRestorePath) && File.Exists(strRestorePath + @"\themeheaderschema.xml") && File.Exists(strRestorePath + @"\themeheader.xml"))
                 {
-                    using (database myDb = new database())
-                    {
-                        // The table is emptied before any row is read, so a corrupt or unreadable
-                        // file leaves tblThemeHeader empty rather than unchanged.
-                        strSql = "truncate table tblThemeHeader";
-                        myDb.saveData(strSql);
-                    }
-
                     myDS = new DataSet();
                     // Loading the schema first gives the columns their original types, so the
                     // restore procedure receives typed values rather than strings; only the theme
@@ -199,6 +191,14 @@ namespace welleria.functions
                     // constructor throws.
                     myDV = new DataView(myDS.Tables["Table"]);
 
+                    using (database myDb = new database())
+                    {
+                        // The table is emptied only after the file is read, so a corrupt or
+                        // unreadable file leaves tblThemeHeader unchanged.
+                        strSql = "truncate table tblThemeHeader";
+                        myDb.saveData(strSql);
+                    }
+
                     // Each row opens its own connection, so a failure partway leaves the rows
                     // already inserted and the remainder missing, with no rollback of the
                     // truncate.
@@ -208,8 +208,8 @@ namespace welleria.functions
                         {
                             strSql = "proc_WELLERIA_RestoreThemeHeader @themeid, @themename, @profile, @mapsize, @departure, @latitude, @lontitude, @image, @glbwnddir";
 
-                            SqlConnection myCon = new SqlConnection(myDb.setProvider());
-                            SqlCommand myCmd = new SqlCommand(strSql, myCon);
+                            using SqlConnection myCon = new SqlConnection(myDb.setProvider());
+                            using SqlCommand myCmd = new SqlCommand(strSql, myCon);
                             myCmd.Parameters.AddWithValue("@themeid", rowView["themeid"]);
                             myCmd.Parameters.AddWithValue("@themename", rowView["themename"]);
                             myCmd.Parameters.AddWithValue("@profile", rowView["profile"]);
@@ -259,15 +259,15 @@ namespace welleria.functions
                 strRestorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\REX 4 DIRECT\WEATHER ARCHITECT\themedetails.xml";
                 if (File.Exists(strRestorePath))
                 {
+                    myDS = new DataSet();
+                    myDS.ReadXml(strRestorePath);
+                    myDV = new DataView(myDS.Tables["Table"]);
+
                     using (database myDb = new database())
                     {
                         strSql = "truncate table tblThemeDetails";
                         myDb.saveData(strSql);
                     }
-
-                    myDS = new DataSet();
-                    myDS.ReadXml(strRestorePath);
-                    myDV = new DataView(myDS.Tables["Table"]);
 
                     foreach (DataRowView rowView in myDV)
                     {
@@ -301,6 +301,10 @@ namespace welleria.functions
                 strRestorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\REX 4 DIRECT\WEATHER ARCHITECT\flightplans.xml";
                 if (File.Exists(strRestorePath))
                 {
+                    myDS = new DataSet();
+                    myDS.ReadXml(strRestorePath);
+                    myDV = new DataView(myDS.Tables["Table"]);
+
                     using (database myDb = new database())
                     {
                         // Only tblFlightPlan is emptied here; waypoints are emptied and reloaded
@@ -309,10 +313,6 @@ namespace welleria.functions
                         strSql = "truncate table tblFlightPlan";
                         myDb.saveData(strSql);
                     }
-
-                    myDS = new DataSet();
-                    myDS.ReadXml(strRestorePath);
-                    myDV = new DataView(myDS.Tables["Table"]);
 
                     foreach (DataRowView rowView in myDV)
                     {
@@ -344,15 +344,15 @@ namespace welleria.functions
                 strRestorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\REX 4 DIRECT\WEATHER ARCHITECT\waypoints.xml";
                 if (File.Exists(strRestorePath))
                 {
+                    myDS = new DataSet();
+                    myDS.ReadXml(strRestorePath);
+                    myDV = new DataView(myDS.Tables["Table"]);
+
                     using (database myDb = new database())
                     {
                         strSql = "truncate table tblFlightPlanWaypoints";
                         myDb.saveData(strSql);
                     }
-
-                    myDS = new DataSet();
-                    myDS.ReadXml(strRestorePath);
-                    myDV = new DataView(myDS.Tables["Table"]);
 
                     foreach (DataRowView rowView in myDV)
                     {
@@ -384,17 +384,17 @@ namespace welleria.functions
                 strRestorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\REX 4 DIRECT\WEATHER ARCHITECT\settings.xml";
                 if (File.Exists(strRestorePath))
                 {
-                    using (database myDb = new database())
-                    {
-                        // tblConfig is emptied before the file is parsed; if reading settings.xml
-                        // fails, the table stays empty.
-                        strSql = "truncate table tblConfig";
-                        myDb.saveData(strSql);
-                    }
-
                     myDS = new DataSet();
                     myDS.ReadXml(strRestorePath);
                     myDV = new DataView(myDS.Tables["Table"]);
+
+                    using (database myDb = new database())
+                    {
+                        // tblConfig is emptied only after the file is parsed; if reading
+                        // settings.xml fails, the table keeps its rows.
+                        strSql = "truncate table tblConfig";
+                        myDb.saveData(strSql);
+                    }
 
                     foreach (DataRowView rowView in myDV)
                     {

@@ -19,7 +19,7 @@ namespace welleria.Tests
         }
 
         [Fact]
-        public void ThemeHeaderComesBackWithItsImageAndMissingFilesLeaveTheTable()
+        public void ThemeHeaderComesBackWithItsImageAndMissingOrCorruptFilesLeaveTheTable()
         {
             string theme = TestData.Theme("backup header", 47.5, -122.3);
             TestData.Sql("update tblThemeHeader set image = @p0 where themeid = @p1", new byte[] { 1, 2, 3, 250 }, Convert.ToInt32(theme));
@@ -34,6 +34,10 @@ namespace welleria.Tests
             TestData.Sql("update tblThemeHeader set themename = 'changed', image = null");
             TestData.Theme("added after the backup", 1, 1);
 
+            Assert.False(myBackup.restoreThemeHeader());
+            Assert.Equal(before, TestData.Rows("select * from tblThemeHeader order by themeid"));
+
+            File.WriteAllText(Path.Combine(folder, "themeheader.xml"), "<NewDataSet><Table>");
             Assert.False(myBackup.restoreThemeHeader());
             Assert.Equal(before, TestData.Rows("select * from tblThemeHeader order by themeid"));
         }
@@ -70,7 +74,7 @@ namespace welleria.Tests
         }
 
         [Fact]
-        public void SettingsComeBackAndAreReloaded()
+        public void SettingsComeBackAndAreReloadedAndACorruptFileLeavesThem()
         {
             TestData.Sql("update tblConfig set fsxfolder = 'C:\\FSX', directx = 2, unstable = 1");
             List<string> before = TestData.Rows("select * from tblConfig");
@@ -84,6 +88,10 @@ namespace welleria.Tests
             Assert.Equal("C:\\FSX", globalsettings.FSXFolder);
             Assert.Equal(2, globalsettings.TextureDirectX);
             Assert.True(globalsettings.EnableUnstable);
+
+            File.WriteAllText(Path.Combine(folder, "settings.xml"), "<NewDataSet><Table>");
+            new backup().restoreSettings();
+            Assert.Equal(before, TestData.Rows("select * from tblConfig"));
         }
 
         [Fact]
