@@ -62,7 +62,7 @@ namespace welleria.functions
                     myRead.Close();
                 }
 
-                SFMap myGIS = new SFMap();
+                using SFMap myGIS = new SFMap();
                 mySet = new globalsettings();
 
                 // When a plan is active, the first waypoint replaces the theme centre, so the map
@@ -184,7 +184,7 @@ namespace welleria.functions
                 myGIS.Size = myMap.Size;
                 myGIS.DrawToBitmap(myMap, new Rectangle(0, 0, 699, 433));
 
-                Graphics gfx = Graphics.FromImage(myMap);
+                using Graphics gfx = Graphics.FromImage(myMap);
                 gfx.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
                 mySet = new globalsettings();
@@ -206,15 +206,19 @@ namespace welleria.functions
                             // Each marker image is loaded from disk and resized for every row. 'R'
                             // rows draw the radar image for the level; all other rows draw the
                             // snow image for the level.
-                            Bitmap bmpRadar = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel1[0]), intdotSize, intdotSize);
+                            Image imgRadar = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel1[0]);
+                            Bitmap bmpRadar = new Bitmap(imgRadar, intdotSize, intdotSize);
                             gfx.DrawImage(bmpRadar, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpRadar.Dispose();
+                            imgRadar.Dispose();
                         }
                         else
                         {
-                            Bitmap bmpSnow = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[0]), intdotSize, intdotSize);
+                            Image imgSnow = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[0]);
+                            Bitmap bmpSnow = new Bitmap(imgSnow, intdotSize, intdotSize);
                             gfx.DrawImage(bmpSnow, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpSnow.Dispose();
+                            imgSnow.Dispose();
                         }
                     }
                     myRead.Close();
@@ -231,17 +235,21 @@ namespace welleria.functions
 
                         if (myRead["type"].ToString() == "R")
                         {
-                            Bitmap bmpRadar = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel2[0]), intdotSize, intdotSize);
+                            Image imgRadar = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel2[0]);
+                            Bitmap bmpRadar = new Bitmap(imgRadar, intdotSize, intdotSize);
                             gfx.DrawImage(bmpRadar, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpRadar.Dispose();
+                            imgRadar.Dispose();
                         }
                         else
                         {
                             // Snow images use index level minus one, while radar images use a
                             // separate array per level.
-                            Bitmap bmpSnow = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[1]), intdotSize, intdotSize);
+                            Image imgSnow = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[1]);
+                            Bitmap bmpSnow = new Bitmap(imgSnow, intdotSize, intdotSize);
                             gfx.DrawImage(bmpSnow, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpSnow.Dispose();
+                            imgSnow.Dispose();
                         }
                     }
                     myRead.Close();
@@ -258,15 +266,19 @@ namespace welleria.functions
 
                         if (myRead["type"].ToString() == "R")
                         {
-                            Bitmap bmpRadar = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel3[0]), intdotSize, intdotSize);
+                            Image imgRadar = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldRadarLevel3[0]);
+                            Bitmap bmpRadar = new Bitmap(imgRadar, intdotSize, intdotSize);
                             gfx.DrawImage(bmpRadar, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpRadar.Dispose();
+                            imgRadar.Dispose();
                         }
                         else
                         {
-                            Bitmap bmpSnow = new Bitmap(Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[2]), intdotSize, intdotSize);
+                            Image imgSnow = Bitmap.FromFile(getFolder() + "\\weather\\" + mySet.OldSnowLevel[2]);
+                            Bitmap bmpSnow = new Bitmap(imgSnow, intdotSize, intdotSize);
                             gfx.DrawImage(bmpSnow, new Point(intX - intDotOffset, intY - intDotOffset));
                             bmpSnow.Dispose();
+                            imgSnow.Dispose();
                         }
                     }
                     myRead.Close();
@@ -325,8 +337,10 @@ namespace welleria.functions
                     }
 
                     p.Dispose();
+                    f.Dispose();
+                    s.Dispose();
+                    t.Dispose();
                 }
-                gfx.Dispose();
             }
             catch (Exception e)
             {
