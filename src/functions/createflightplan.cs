@@ -253,6 +253,7 @@ namespace welleria.functions
             }
             catch (Exception e)
             {
+                if (myWrite != null) { myWrite.Close(); }
                 myErr = new errorhandling();
                 myErr.errorHandling("functions.exportFlightPlan() " + e.ToString());
             }

@@ -1,15 +1,14 @@
 namespace welleria.functions
 {
     /// <summary>
-    /// Starts the chosen simulator from the folder held in globalsettings, ignoring any failure.
+    /// Starts the chosen simulator from the folder held in globalsettings, reporting any failure.
     /// </summary>
     class startapplication
     {
         System.Diagnostics.Process myProc;
         errorhandling myErr;
         /// <summary>
-        /// If the folder is null or wrong, Start throws, the catch swallows it, and nothing starts
-        /// or is reported.
+        /// If the folder is null or wrong, Start throws, nothing starts, and the error is shown.
         /// </summary>
         public void startFSX()
         {
@@ -28,14 +27,15 @@ namespace welleria.functions
                 myProc.EnableRaisingEvents = false;
                 myProc.Start();
             }
-            catch
+            catch (System.Exception ex)
             {
-                ;
+                myErr = new errorhandling();
+                myErr.errorHandling("startapplication.startFSX() - " + ex.ToString());
             }
         }
 
         /// <summary>
-        /// Swallows any start failure, as startFSX does.
+        /// Reports any start failure, as startFSX does.
         /// </summary>
         public void startP3D()
         {
@@ -50,9 +50,10 @@ namespace welleria.functions
                 myProc.EnableRaisingEvents = false;
                 myProc.Start();
             }
-            catch
+            catch (System.Exception ex)
             {
-                ;
+                myErr = new errorhandling();
+                myErr.errorHandling("startapplication.startP3D() - " + ex.ToString());
             }
         }
    
@@ -73,9 +74,10 @@ namespace welleria.functions
                 myProc.EnableRaisingEvents = false;
                 myProc.Start();
             }
-            catch
+            catch (System.Exception ex)
             {
-                ;
+                myErr = new errorhandling();
+                myErr.errorHandling("startapplication.startP3D2() - " + ex.ToString());
             }
         }
     }

@@ -916,6 +916,8 @@ namespace welleria.functions
             catch (Exception myEx)
             {
                 // All install errors end here, so one failed copy stops all the copies after it.
+                // The log written so far is closed, so it keeps the lines before the error.
+                if (myWrite != null) { myWrite.Close(); }
                 myErr = new errorhandling();
                 myErr.errorHandling("install.installTheme() - " + myEx.ToString());
             }

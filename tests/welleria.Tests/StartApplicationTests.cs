@@ -55,7 +55,7 @@ namespace welleria.Tests
         {
             globalsettings.FSXFolder = Path.Combine(root, "nowhere");
 
-            new startapplication().startFSX();
+            TestData.ClosingMessageBoxes(new startapplication().startFSX);
 
             Thread.Sleep(500);
             Assert.False(Directory.Exists(root));

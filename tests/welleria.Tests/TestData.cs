@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using welleria.functions;
@@ -42,6 +43,31 @@ namespace welleria.Tests
             for (int i = 0; i < values.Length; i++)
                 cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
             return cmd;
+        }
+
+        /// <summary>Runs action, closing each message box it shows; returns how many it closed.</summary>
+        public static int ClosingMessageBoxes(Action action)
+        {
+            var boxes = new HashSet<Form>();
+            using (new System.Threading.Timer(_ =>
+            {
+                lock (boxes)
+                    try
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "welleria" && !boxes.Contains(f)).ToList())
+                        {
+                            box.BeginInvoke((Action)box.Close);
+                            boxes.Add(box);
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The box is not ready yet, or the list of forms changed: the next tick tries again.
+                    }
+            }, null, 200, 200))
+                action();
+            lock (boxes)
+                return boxes.Count;
         }
 
         /// <summary>A weather service at the returned address that answers every call with an empty Table.</summary>

@@ -122,11 +122,16 @@ namespace welleria.Tests
         }
 
         [Fact]
-        public void MissingLibraryIsLoggedAsAWarning()
+        public void MissingLibraryIsLoggedAsAWarningAndAFailedCopyKeepsTheLog()
         {
             new textures().installTheme();
 
             Assert.Contains("WARNING!!! -- REX TEXTURE DIRECT IS NOT INSTALLED", File.ReadAllText(log));
+
+            Directory.CreateDirectory(library);
+            globalsettings.LoadJetwayMarks = true;
+            Assert.Equal(1, TestData.ClosingMessageBoxes(new textures().installTheme));
+            Assert.StartsWith("REX WEATHER ARCHITECT - TEXTURE INSTALL LOG", File.ReadAllText(log));
         }
     }
 }
