@@ -77,8 +77,9 @@ namespace welleria.controls
             //hide the loader
             lblLoading.Visibility = System.Windows.Visibility.Hidden;
 
-            // Runs even when the worker threw, in which case it shows whatever the cache held
-            // before.
+            // Runs even when the worker threw, in which case the error is shown and the list
+            // holds whatever the cache held before.
+            if (e.Error != null) { new functions.errorhandling().errorHandling("briefplan.loadMetarWeather() - " + e.Error.ToString()); }
             loadCachedMetar();
         }
         /// <summary>

@@ -38,8 +38,17 @@ namespace welleria.controls
         }
 
         /// <summary>
-        /// The Windows Forms timer ticks on the UI thread once every 1000 ms and is never stopped,
-        /// so dCount keeps counting up by one.
+        /// The timer is released when the window closes.
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            myTimer.Dispose();
+            base.OnClosed(e);
+        }
+
+        /// <summary>
+        /// The Windows Forms timer ticks on the UI thread once every 1000 ms until the window
+        /// closes, so dCount keeps counting up by one.
         /// </summary>
         void myTimer_Tick(object sender, EventArgs e)
         {
