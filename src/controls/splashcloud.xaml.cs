@@ -23,7 +23,7 @@ namespace welleria.controls
             InitializeComponent();
             dCount = 0;
             frmCloud.Opacity = 0;
-            lblBuildNumber.Content = "Build: 4.0.2015.0717";
+            lblBuildNumber.Content = "Build: " + functions.globalsettings.BuildNumber;
             myTimer = new System.Windows.Forms.Timer();
             myTimer.Interval = 1000;
             myTimer.Enabled = true;
