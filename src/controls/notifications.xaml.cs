@@ -29,17 +29,17 @@ namespace welleria.controls
 
         public void loadStart()
         {
-            DoubleAnimation Animation1 = new DoubleAnimation();
+            DoubleAnimation myAnimation = new DoubleAnimation();
             
-            Animation1.AutoReverse = true;
-            Animation1.From = 0;
-            Animation1.To = 100;
+            myAnimation.AutoReverse = true;
+            myAnimation.From = 0;
+            myAnimation.To = 100;
             // Each direction takes three minutes; with AutoReverse the full show-and-hide cycle
             // runs six minutes and ends back at the From value.
-            Animation1.Duration = new Duration(TimeSpan.Parse("0:3:0"));
+            myAnimation.Duration = new Duration(TimeSpan.Parse("0:3:0"));
             // Starting again replaces any opacity animation already running, so a repeated call
             // restarts the cycle from zero.
-            frmNotification.BeginAnimation(FrameworkElement.OpacityProperty, Animation1);
+            frmNotification.BeginAnimation(FrameworkElement.OpacityProperty, myAnimation);
         }
 
         #endregion

@@ -1,11 +1,7 @@
-#region
-
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using welleria.functions;
-
-#endregion
 
 namespace welleria.controls
 {
@@ -377,7 +373,7 @@ namespace welleria.controls
             this.lblWindDir = new System.Windows.Forms.Label();
             this.lblActWindDir = new System.Windows.Forms.Label();
             this.lblActWindSpeed = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblWindSpeed = new System.Windows.Forms.Label();
             this.barWindSpd = new System.Windows.Forms.TrackBar();
             this.barWindDir = new System.Windows.Forms.TrackBar();
             this.pnlTurb = new System.Windows.Forms.Panel();
@@ -599,16 +595,16 @@ namespace welleria.controls
             this.lblActWindSpeed.Text = "0 KTS";
             this.lblActWindSpeed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label2
+            // lblWindSpeed
             // 
-            this.label2.Font = new System.Drawing.Font("Segoe UI Semilight", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(11, 257);
-            this.label2.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(129, 27);
-            this.label2.TabIndex = 18;
-            this.label2.Text = "Wind Speed:";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblWindSpeed.Font = new System.Drawing.Font("Segoe UI Semilight", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWindSpeed.Location = new System.Drawing.Point(11, 257);
+            this.lblWindSpeed.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lblWindSpeed.Name = "lblWindSpeed";
+            this.lblWindSpeed.Size = new System.Drawing.Size(129, 27);
+            this.lblWindSpeed.TabIndex = 18;
+            this.lblWindSpeed.Text = "Wind Speed:";
+            this.lblWindSpeed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // barWindSpd
             // 
@@ -689,7 +685,7 @@ namespace welleria.controls
             this.Controls.Add(this.barWindDir);
             this.Controls.Add(this.barWindSpd);
             this.Controls.Add(this.lblActWindSpeed);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblWindSpeed);
             this.Controls.Add(this.lblActWindDir);
             this.Controls.Add(this.lblWindDir);
             this.Controls.Add(this.cmdClose);
@@ -745,7 +741,7 @@ namespace welleria.controls
         private Label lblWindDir;
         private Label lblActWindDir;
         private Label lblActWindSpeed;
-        private Label label2;
+        private Label lblWindSpeed;
         private TrackBar barWindSpd;
         private TrackBar barWindDir;
         private Panel pnlTurb;

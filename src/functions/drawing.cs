@@ -286,10 +286,10 @@ namespace welleria.functions
 
                 if (globalsettings.UseFlightPlan)
                 {
-                    Font f = new Font(new FontFamily("Arial"), 7);
-                    SolidBrush s = new SolidBrush(Color.Red);
-                    Pen p = new Pen(Color.Blue, 1.5f);
-                    Pen t = new Pen(Color.Red, 5.0f);
+                    Font fntLabel = new Font(new FontFamily("Arial"), 7);
+                    SolidBrush brsLabel = new SolidBrush(Color.Red);
+                    Pen penRoute = new Pen(Color.Blue, 1.5f);
+                    Pen penMark = new Pen(Color.Red, 5.0f);
 
                     // The route starts at the first waypoint, which is the map centre when a plan
                     // is active.
@@ -319,14 +319,14 @@ namespace welleria.functions
                         {
                             // The label sits 20 pixels right of the point; the 3-pixel ellipse
                             // marks the waypoint itself.
-                            gfx.DrawString(strWay[2], f, s, intX + 20, intY);
-                            gfx.DrawEllipse(t, intX, intY, 3, 3);
+                            gfx.DrawString(strWay[2], fntLabel, brsLabel, intX + 20, intY);
+                            gfx.DrawEllipse(penMark, intX, intY, 3, 3);
 
                             if (blnRen == true)
                             {
                                 // The first waypoint connects to itself, giving a zero-length
                                 // line.
-                                gfx.DrawLine(p, new Point(intFX, intFY), new Point(intX, intY));
+                                gfx.DrawLine(penRoute, new Point(intFX, intFY), new Point(intX, intY));
                             }
 
                             intFX = intX;
@@ -336,10 +336,10 @@ namespace welleria.functions
                         }
                     }
 
-                    p.Dispose();
-                    f.Dispose();
-                    s.Dispose();
-                    t.Dispose();
+                    penRoute.Dispose();
+                    fntLabel.Dispose();
+                    brsLabel.Dispose();
+                    penMark.Dispose();
                 }
             }
             catch (Exception e)
