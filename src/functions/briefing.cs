@@ -10,7 +10,7 @@ namespace welleria.functions
     /// Builds pilot weather text from database rows and live web-service temperatures. Results are
     /// kept in shared fields, so one instance must not serve two calls at once.
     /// </summary>
-    internal class briefing : object
+    internal class briefing
        {
          bool bDelay;
          int intCount;

@@ -8,7 +8,7 @@ namespace welleria.functions
     /// Builds cloud-layer and fog strings for the simulator from tlkpWeather rows. Results sit in
     /// shared fields, so a call with no matching row returns the value from the previous call.
     /// </summary>
-    internal class clouds : object
+    internal class clouds
     {
         #region Cloud Textures      
         string strSql, strCld0, strCld1, strCld2, strFog, strCov, strHgt, strTurb, strIce;
@@ -180,28 +180,28 @@ namespace welleria.functions
             switch(strWx)
             {
                 case "LR":case "LS":
-                    if (intLvl == 1) { int i = randNum.Next(4, 8); strTex = i.ToString(); }
-                    else{ int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    if (intLvl == 1) { strTex = randNum.Next(4, 8).ToString(); }
+                    else{ strTex = randNum.Next(1, 8).ToString(); }
                     break;
                 case "MR": case "MS":
-                    if (intLvl == 1) { int i = randNum.Next(5, 7); strTex = i.ToString(); }
-                    else { int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    if (intLvl == 1) { strTex = randNum.Next(5, 7).ToString(); }
+                    else { strTex = randNum.Next(1, 8).ToString(); }
                     break;
                 case "HR": case "HS":
-                    if (intLvl == 1) { int i = randNum.Next(5, 8); strTex = i.ToString(); }
-                    else { int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    if (intLvl == 1) { strTex = randNum.Next(5, 8).ToString(); }
+                    else { strTex = randNum.Next(1, 8).ToString(); }
                     break;
                 case "LST":
                     if (intLvl == 1) { strTex = "5"; }
-                    else { int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    else { strTex = randNum.Next(1, 8).ToString(); }
                     break;
                 case "MST":
                     if (intLvl == 1) { strTex = "6"; }
-                    else { int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    else { strTex = randNum.Next(1, 8).ToString(); }
                     break;
                 case "HST":
                     if (intLvl == 1) { strTex = "7"; }
-                    else { int i = randNum.Next(1, 8); strTex = i.ToString(); }
+                    else { strTex = randNum.Next(1, 8).ToString(); }
                     break;
             }
             return strTex;

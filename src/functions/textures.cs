@@ -472,7 +472,7 @@ namespace welleria.functions
                                         // The resolution value is used directly as an index into
                                         // CloudsResFolder, so it must fall within that array's
                                         // bounds or the lookup throws.
-                                        strRes = mySet.CloudsResFolder[System.Convert.ToInt32(globalsettings.TextureResolution)];
+                                        strRes = mySet.CloudsResFolder[globalsettings.TextureResolution];
                                         break;
                                     case "runwayasphalt":
                                     case "runwayconcrete":
@@ -507,7 +507,7 @@ namespace welleria.functions
                                     case "sun":
 
                                         //SUN
-                                        switch (System.Convert.ToInt32(globalsettings.TextureDirectX))
+                                        switch (globalsettings.TextureDirectX)
                                         {
                                             case 0: //DX8
                                                 strFolder = mySet.SunTypeFolder[0];
@@ -526,7 +526,7 @@ namespace welleria.functions
                                     case "water":
 
                                         //WATER
-                                        switch (System.Convert.ToInt32(globalsettings.TextureDirectX))
+                                        switch (globalsettings.TextureDirectX)
                                         {
                                             case 0: //DX8
                                                 strFolder = mySet.WaterTypeFolder[0];
@@ -552,7 +552,7 @@ namespace welleria.functions
                                         }
 
                                         //RESOLUTION
-                                        switch (System.Convert.ToInt32(globalsettings.TextureDirectX))
+                                        switch (globalsettings.TextureDirectX)
                                         {
                                             case 0: //DX8
                                                 strRes = mySet.WaveResFolder[0];
@@ -616,11 +616,11 @@ namespace welleria.functions
                                                 case "08":
                                                     strCopyFrom = globalsettings.REXTDFolder + "\\" + myRead["rexfolder"].ToString() + "\\" + myKVP.Value + "\\" + strFolder + "\\" + strRes + "\\" + myRead["filename"].ToString();
                                                     strCopyTo = strFSFolder + myRead["folder"].ToString() + "\\" + myRead["filename"].ToString();
-                                                    FileInfo myFI1 = new FileInfo(strCopyFrom);
+                                                    FileInfo myFI = new FileInfo(strCopyFrom);
                                                     // CopyTo with true overwrites an existing file. A
                                                     // missing source file throws, and that ends the
                                                     // whole install.
-                                                    myFI1.CopyTo(strCopyTo, true);
+                                                    myFI.CopyTo(strCopyTo, true);
 
                                                     if (globalsettings.EnableLog == true)
                                                     {
@@ -638,8 +638,8 @@ namespace welleria.functions
                                     {
                                         strCopyFrom = globalsettings.REXTDFolder + "\\" + myRead["rexfolder"].ToString() + "\\" + myKVP.Value + "\\" + strFolder + "\\" + strRes + "\\" + myRead["filename"].ToString();
                                         strCopyTo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Lockheed Martin\\Prepar3D v2\\" + myRead["filename"].ToString();
-                                        FileInfo myFI2 = new FileInfo(strCopyFrom);
-                                        myFI2.CopyTo(strCopyTo, true);
+                                        FileInfo myFI = new FileInfo(strCopyFrom);
+                                        myFI.CopyTo(strCopyTo, true);
 
                                         if (globalsettings.EnableLog == true)
                                         {
@@ -652,8 +652,8 @@ namespace welleria.functions
                                     {
                                         strCopyFrom = globalsettings.REXTDFolder + "\\" + myRead["rexfolder"].ToString() + "\\" + myKVP.Value + "\\" + strFolder + "\\" + strRes + "\\" + myRead["filename"].ToString();
                                         strCopyTo = strFSFolder + myRead["folder"].ToString() + "\\" + myRead["filename"].ToString();
-                                        FileInfo myFI2 = new FileInfo(strCopyFrom);
-                                        myFI2.CopyTo(strCopyTo, true);
+                                        FileInfo myFI = new FileInfo(strCopyFrom);
+                                        myFI.CopyTo(strCopyTo, true);
 
                                         if (globalsettings.EnableLog == true)
                                         {
@@ -793,7 +793,7 @@ namespace welleria.functions
                                         bInstall = true;
 
                                         //SPECIAL CASE - HIDE WAVES ON NONE SELECTED
-                                        if (System.Convert.ToInt32(globalsettings.TextureDirectX) == 3 && intCounter == 0)
+                                        if (globalsettings.TextureDirectX == 3 && intCounter == 0)
                                         {
                                             //WATERCONSTANTS.XML - BACKUP FILE
                                             string strAppFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Lockheed Martin\\Prepar3D v2";
